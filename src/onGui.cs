@@ -12,7 +12,8 @@ public class onGui : MonoBehaviour {
 	void Start () {
         transform.position = new Vector3(0.5f, 0.5f, 0);
         transform.localScale = new Vector3(0.1f, 0.1f, 0.1f);
-        // Starts on slide index 1, skipping index 0.
+        // Shows slide 0 at start; Update shows each later one in turn.
+        GetComponent<RawImage>().texture = slides[currentSlide];
         currentSlide++;
 	}
 
@@ -23,6 +24,7 @@ public class onGui : MonoBehaviour {
         if (timeSinceLast > changeTime && currentSlide < slides.Length)
         {
             timeSinceLast = 0;
+            GetComponent<RawImage>().texture = slides[currentSlide];
             currentSlide++;
         }
 
