@@ -40,10 +40,10 @@ public static class Program
         for (int i = 0; i < 9; i++) show.slides[i] = new Texture2D { name = "slide" + i };
 
         scene.ForEach(o => o.SendMessage("Awake"));
+        Time.unscaledDeltaTime = 1f / Application.targetFrameRate;
         for (string line = "Start"; line != null; line = Console.ReadLine()?.Trim())
         {
             if (!float.TryParse(line, out float seconds)) scene.ForEach(o => o.SendMessage(line));
-            Time.unscaledDeltaTime = 1f / Application.targetFrameRate;
             for (int frame = 0; frame < seconds * Application.targetFrameRate; frame++)
                 scene.ForEach(o => o.SendMessage("Update"));
             Console.WriteLine($"shows: {string.Join(" ", scene.Where(o => o.activeSelf).Select(o => o.name))}\n  time: {timer.timeText.text}"
