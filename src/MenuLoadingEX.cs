@@ -37,8 +37,8 @@ public class MenuLoadingEX : MonoBehaviour
     }
     public void GameWin()
     {
-        // Timescale stays zero after the scene loads, so the loaded scene starts paused.
+        // Time runs in the loaded scene.
         SceneManager.LoadScene("StartPlay");
-        Time.timeScale = 0;
+        Time.timeScale = 1;
     }
 }

@@ -74,7 +74,7 @@ public class ScriptTests
         timer.timeLeft = 2;
         Send(timer, "Start");
         Send(timer, "Update", 2);
-        Assert.Equal(("00", "StartPlay", 0f), (timer.timeText.text, SceneManager.GetActiveScene().name, Time.timeScale));
+        Assert.Equal(("00", "StartPlay", 1f), (timer.timeText.text, SceneManager.GetActiveScene().name, Time.timeScale));
     }
 
     [Fact]
