@@ -3,13 +3,13 @@ using UnityEngine.SceneManagement;
 
 public class ControlAnimator : MonoBehaviour
 {
-    AudioSource ac;
+    AudioSource audioSource;
 
     public GameObject Wing;
 
     void Start()
     {
-        ac = GetComponent<AudioSource>();
+        audioSource = GetComponent<AudioSource>();
         Wing.SetActive(false);
     }
 
@@ -17,7 +17,7 @@ public class ControlAnimator : MonoBehaviour
     {
         // OnMouseDown needs a collider on this object; the clip plays each click without cutting
         // off earlier ones.
-        ac.PlayOneShot(ac.clip);
+        audioSource.PlayOneShot(audioSource.clip);
         Wing.SetActive(true);
     }
 }
