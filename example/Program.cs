@@ -37,7 +37,7 @@ public static class Program
         var show = Script<onGui>();
         var image = show.gameObject.AddComponent<RawImage>();
         show.changeTime = Arg(2, 2);
-        for (int i = 0; i < 9; i++) show.slides[i] = new Texture2D { name = "slide" + i };
+        for (int i = 0; i < show.slides.Length; i++) show.slides[i] = new Texture2D { name = "slide" + i };
 
         scene.ForEach(o => o.SendMessage("Awake"));
         Time.unscaledDeltaTime = 1f / Application.targetFrameRate;

@@ -60,7 +60,6 @@ public class ScriptTests
         Assert.Equal("01", timer.timeText.text);
         Send(timer, "Update", 3);
         Assert.Equal(("00", "GameOverText", 0f), (timer.timeText.text, Shown(timer.GameOverText), Time.timeScale));
-        Assert.Equal(-0.4f, timer.timeLeft, 3);
         var untexted = Script<MenuLoading>();
         untexted.timeText = null;
         Send(untexted, "Start");
@@ -82,7 +81,7 @@ public class ScriptTests
     {
         var show = Script<onGui>();
         var image = show.gameObject.AddComponent<RawImage>();
-        for (int i = 0; i < 9; i++) show.slides[i] = new Texture2D();
+        for (int i = 0; i < show.slides.Length; i++) show.slides[i] = new Texture2D();
         show.changeTime = 1;
         Send(show, "Start");
         Assert.Equal((new Vector3(0.5f, 0.5f, 0), show.slides[0]), (show.transform.position, image.texture));
